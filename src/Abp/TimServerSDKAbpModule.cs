@@ -1,0 +1,18 @@
+using Microsoft.Extensions.DependencyInjection;
+using TimServerSDK.Abp.Settings;
+using TimServerSDK.Core;
+using Volo.Abp.Modularity;
+
+namespace TimServerSDK.Abp
+{
+    public class TimServerSDKAbpModule : AbpModule
+    {
+        public override void ConfigureServices(ServiceConfigurationContext context)
+        {
+            // Registered after AddTimServerSDK so that resolving a single ITimServerOptionsFun
+            // returns this one, since the last registration wins.
+            context.Services.AddTimServerSDK();
+            context.Services.AddScoped<ITimServerOptionsFun, AbpTimServerOptionsFun>();
+        }
+    }
+}
