@@ -2,9 +2,11 @@ using Microsoft.Extensions.DependencyInjection;
 using TimServerSDK.Abp.Settings;
 using TimServerSDK.Core;
 using Volo.Abp.Modularity;
+using Volo.Abp.Settings;
 
 namespace TimServerSDK.Abp
 {
+    [DependsOn(typeof(AbpSettingsModule))]
     public class TimServerSDKAbpModule : AbpModule
     {
         public override void ConfigureServices(ServiceConfigurationContext context)

@@ -1,0 +1,34 @@
+using Microsoft.Extensions.DependencyInjection;
+using System;
+using System.Threading.Tasks;
+using TimServerSDK.Abp;
+using TimServerSDK.Core;
+using Volo.Abp;
+using Xunit;
+
+namespace TimServerSDK.Tests
+{
+    public class ModuleTests
+    {
+        private static IServiceProvider Load(Action<IServiceCollection> configure, params string[] args)
+        {
+            IAbpApplicationWithInternalServiceProvider app = AbpApplicationFactory.Create<TimServerSDKAbpModule>(o =>
+            {
+                o.Configuration.CommandLineArgs = args;
+                configure(o.Services);
+            });
+            app.Initialize();
+            return app.ServiceProvider;
+        }
+
+        [Fact]
+        public async Task BoundOptionsComeBackUnchanged()
+        {
+            ITimServerOptionsFun fun = Load(s => s.Configure<TimServerOptions>(o => o.AppId = 7),
+                "--Settings:TimServerSDK.AppId=1").GetRequiredService<ITimServerOptionsFun>();
+
+            Assert.IsType<AbpTimServerOptionsFun>(fun);
+            Assert.Equal(7, (await fun.GetOptionsAsync()).AppId);
+        }
+    }
+}
