@@ -30,5 +30,17 @@ namespace TimServerSDK.Tests
             Assert.IsType<AbpTimServerOptionsFun>(fun);
             Assert.Equal(7, (await fun.GetOptionsAsync()).AppId);
         }
+
+        [Theory]
+        [InlineData("1400123", 1400123)]
+        [InlineData("abc", 0)]
+        public async Task SettingsAreReadWhenNoAppIdIsBound(string appId, int expected)
+        {
+            TimServerOptions options = await Load(s => { }, "--Settings:TimServerSDK.AppId=" + appId,
+                "--Settings:TimServerSDK.AppSecret=s3cret").GetRequiredService<ITimServerOptionsFun>().GetOptionsAsync();
+
+            Assert.Equal(expected, options.AppId);
+            Assert.Equal("s3cret", options.AppSecret);
+        }
     }
 }

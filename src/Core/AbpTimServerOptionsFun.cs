@@ -15,13 +15,13 @@ namespace TimServerSDK.Core
             _settingProvider = settingProvider;
         }
         /// <summary>
-        /// The setting values are read only when no options object is present; otherwise the bound
+        /// The setting values are read only when no AppId is bound (it is 0); otherwise the bound
         /// options are returned unchanged.
         /// </summary>
         public async Task<TimServerOptions> GetOptionsAsync()
         {
             TimServerOptions options = _options;
-            if (options == null)
+            if (options.AppId == 0)
             {
                 options = new TimServerOptions();
                 // A missing or non-numeric AppId leaves appId at 0 instead of throwing.
