@@ -1,9 +1,11 @@
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using System;
 using System.Threading.Tasks;
 using TimServerSDK.Abp;
 using TimServerSDK.Core;
 using Volo.Abp;
+using Volo.Abp.Settings;
 using Xunit;
 
 namespace TimServerSDK.Tests
@@ -15,7 +17,7 @@ namespace TimServerSDK.Tests
             IAbpApplicationWithInternalServiceProvider app = AbpApplicationFactory.Create<TimServerSDKAbpModule>(o =>
             {
                 o.Configuration.CommandLineArgs = args;
-                configure(o.Services);
+                configure(o.Services.AddLocalization());
             });
             app.Initialize();
             return app.ServiceProvider;
@@ -41,6 +43,22 @@ namespace TimServerSDK.Tests
 
             Assert.Equal(expected, options.AppId);
             Assert.Equal("s3cret", options.AppSecret);
+        }
+
+        [Fact]
+        public void SettingsAreHiddenEncryptedAndLocalized()
+        {
+            IServiceProvider services = Load(s => { });
+            IStringLocalizerFactory l = services.GetRequiredService<IStringLocalizerFactory>();
+            SettingProvider context = services.GetRequiredService<SettingProvider>();
+
+            Assert.Equal(3, context.Settings.Count);
+            foreach (SettingDefinition s in context.Settings.Values)
+            {
+                Assert.Equal("", s.DefaultValue);
+                Assert.False(s.IsVisibleToClients || s.IsInherited || !s.IsEncrypted);
+                Assert.False(s.DisplayName.Localize(l).ResourceNotFound || s.Description.Localize(l).ResourceNotFound);
+            }
         }
     }
 }
