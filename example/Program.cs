@@ -15,7 +15,7 @@ app.Initialize();
 
 ITimServerOptionsFun optionsFun = app.ServiceProvider.GetRequiredService<ITimServerOptionsFun>();
 TimServerOptions options = await optionsFun.GetOptionsAsync();
-Console.WriteLine($"{optionsFun.GetType().Name}: {options.AppId} {options.AppSecret} {options.Identifier}");
+Console.WriteLine($"{optionsFun.GetType().Name}: AppId={options.AppId} AppSecret={options.AppSecret} Identifier={options.Identifier}");
 IStringLocalizerFactory l = app.ServiceProvider.GetRequiredService<IStringLocalizerFactory>();
 foreach (SettingDefinition s in app.ServiceProvider.GetRequiredService<SettingProvider>().Settings.Values)
 {
