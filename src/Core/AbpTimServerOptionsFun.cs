@@ -1,7 +1,7 @@
 using Microsoft.Extensions.Options;
 using System.Threading.Tasks;
 using Volo.Abp.Settings;
-using static TimServerSDK.Abp.Settings.TimeServerSDKSettings;
+using static TimServerSDK.Abp.Settings.TimServerSDKSettings;
 
 namespace TimServerSDK.Core
 {

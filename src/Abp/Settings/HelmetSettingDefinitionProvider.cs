@@ -1,7 +1,7 @@
 using TimServerSDK.Abp.Localization;
 using Volo.Abp.Localization;
 using Volo.Abp.Settings;
-using static TimServerSDK.Abp.Settings.TimeServerSDKSettings;
+using static TimServerSDK.Abp.Settings.TimServerSDKSettings;
 
 namespace TimServerSDK.Abp.Settings
 {

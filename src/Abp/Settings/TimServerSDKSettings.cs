@@ -4,7 +4,7 @@ namespace TimServerSDK.Abp.Settings
     /// These keys are used both to define the settings and to read them back, so renaming one would
     /// stop previously stored values from being found.
     /// </summary>
-    public static class TimeServerSDKSettings
+    public static class TimServerSDKSettings
     {
         /// <summary>
         /// TimServer
