@@ -5,7 +5,7 @@ using static TimServerSDK.Abp.Settings.TimServerSDKSettings;
 
 namespace TimServerSDK.Abp.Settings
 {
-    public class HelmetSettingDefinitionProvider : SettingDefinitionProvider
+    public class TimServerSDKSettingDefinitionProvider : SettingDefinitionProvider
     {
         /// <summary>
         /// All three settings default to an empty string, stay server-side, are stored encrypted
